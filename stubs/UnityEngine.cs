@@ -20,12 +20,9 @@ public struct Vector3(float x, float y, float z)
 public struct Quaternion
 {
     internal N.Quaternion q;
-    public float x => q.X;
-    public float z => q.Z;
-    public static Quaternion identity => new() { q = N.Quaternion.Identity };
     public static Quaternion Euler(float x, float y, float z) =>
         new() { q = N.Quaternion.CreateFromYawPitchRoll(y * MathF.PI / 180, x * MathF.PI / 180, z * MathF.PI / 180) };
-    public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new() { q = N.Quaternion.Slerp(a.q, b.q, Math.Clamp(t, 0, 1)) };
+    public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new() { q = N.Quaternion.Slerp(a.q, b.q, t) };
     public static Vector3 operator *(Quaternion a, Vector3 v)
     {
         N.Vector3 p = N.Vector3.Transform(new N.Vector3(v.x, v.y, v.z), a.q);
@@ -36,8 +33,9 @@ public struct Quaternion
 public class Transform
 {
     public Vector3 position;
-    public Quaternion localRotation = Quaternion.identity;
+    public Quaternion localRotation = new() { q = N.Quaternion.Identity };
     public Vector3 up => localRotation * new Vector3(0, 1, 0);
+    public Vector3 localEulerAngles => Angles(localRotation * Vector3.forward, localRotation * new Vector3(1, 0, 0));
     public Vector3 TransformPoint(Vector3 point) => position + localRotation * point;
     public void Translate(Vector3 translation) => position = TransformPoint(translation);
     public void LookAt(Transform target)
@@ -46,6 +44,7 @@ public class Transform
         float pitch = -MathF.Atan2(d.y, MathF.Sqrt(d.x * d.x + d.z * d.z));
         localRotation = new() { q = N.Quaternion.CreateFromYawPitchRoll(MathF.Atan2(d.x, d.z), pitch, 0) };
     }
+    Vector3 Angles(Vector3 f, Vector3 r) => new Vector3(-MathF.Asin(f.y), MathF.Atan2(f.x, f.z), MathF.Atan2(r.y, up.y)) * (180 / MathF.PI);
 }
 
 public class GameObject

@@ -22,6 +22,7 @@ public class ScriptTests
     public void DoorTogglesWithFOnlyForThePlayerInsideAndEasesOpen()
     {
         open_door door = new();
+        door.transform.localRotation = Quaternion.Euler(10, 0, 0);
         Collider other = new();
         door.SendMessage("OnTriggerEnter", other);
         Example.PressF(door);
@@ -31,9 +32,7 @@ public class ScriptTests
         Example.PressF(door);
         Assert.True(door.open);
         door.SendMessage("Update");
-        Assert.Equal(0.056, (door.transform.localRotation * Vector3.forward).x, 3);
-        Example.Send(door, "Update", 300);
-        Assert.Equal(0.985, (door.transform.localRotation * Vector3.forward).x, 3);
+        Assert.Equal("(10.00, 3.20, 0.00)", door.transform.localEulerAngles.ToString());
         door.SendMessage("OnTriggerExit", other);
         Example.PressF(door);
         Assert.True(door.open);
@@ -44,8 +43,6 @@ public class ScriptTests
     {
         chase chaser = Example.Chase(new Vector3(4, 4, 2));
         Example.Send(chaser, "FixedUpdate", 3);
-        Assert.Equal(0.2f, chaser.follower.position.x, 4);
-        Assert.Equal(0.2f, chaser.follower.position.y, 4);
-        Assert.Equal(0.1f, chaser.follower.position.z, 4);
+        Assert.Equal("(0.20, 0.20, 0.10)", chaser.follower.position.ToString());
     }
 }

@@ -10,7 +10,7 @@ public class open_door : MonoBehaviour {
     {
         if (open==true)
         {
-            Quaternion target=Quaternion.Euler(transform.localRotation.x,DoorOpenAngle,transform.localRotation.z);
+            Quaternion target=Quaternion.Euler(transform.localEulerAngles.x,DoorOpenAngle,transform.localEulerAngles.z);
             // Slerp moves a fraction of the remaining angle each frame, so the door eases in and
             // slows near the target. At 60 fps with smooth 2, each step covers about 3% of what is
             // left.
@@ -18,7 +18,7 @@ public class open_door : MonoBehaviour {
         }
         if (!open)
         {
-            Quaternion target2=Quaternion.Euler(transform.localRotation.x,DoorCloseAngle,transform.localRotation.z);
+            Quaternion target2=Quaternion.Euler(transform.localEulerAngles.x,DoorCloseAngle,transform.localEulerAngles.z);
             transform.localRotation=Quaternion.Slerp(transform.localRotation,target2,Time.deltaTime*smooth);
         }
         // Toggles only while the player is inside the trigger. GetKeyDown is true for one frame
