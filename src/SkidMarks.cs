@@ -6,7 +6,7 @@ public class SkidMarks : MonoBehaviour {
     public virtual void  Start ()
     {
         // Hidden until the wheel first slides sideways.
-        skidMarkPrefab.gameObject.active=false;
+        skidMarkPrefab.active=false;
     }
     public virtual void  Update ()
     {
@@ -32,13 +32,13 @@ public class SkidMarks : MonoBehaviour {
         // Sideways slip beyond 0.15 in either direction shows the mark.
         if (Mathf.Abs(targetWheel.sidewaysSlip) > 0.15f)
         {
-            skidMarkPrefab.gameObject.active=true;
+            skidMarkPrefab.active=true;
         }
         else
         {
             if (Mathf.Abs(targetWheel.sidewaysSlip) <= 1.75f)
             {
-                skidMarkPrefab.gameObject.active=false;
+                skidMarkPrefab.active=false;
             }
         }
     }

@@ -51,7 +51,6 @@ public class GameObject
 {
     public string tag;
     public bool active = true;
-    public GameObject gameObject => this;
 }
 
 public class Component
