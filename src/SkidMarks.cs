@@ -25,18 +25,16 @@ public class SkidMarks : MonoBehaviour {
             // With no ground below, the object hangs at full suspension extension.
             transform.position=Origin - CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance;
         }
-        WheelHit targetWheel;
-        // create new target variable
-        targetWheel = new WheelHit();
-        CorrespondingCollider.GetGroundHit(out targetWheel);
+        WheelHit groundHit;
+        CorrespondingCollider.GetGroundHit(out groundHit);
         // Sideways slip beyond 0.15 in either direction shows the mark.
-        if (Mathf.Abs(targetWheel.sidewaysSlip) > 0.15f)
+        if (Mathf.Abs(groundHit.sidewaysSlip) > 0.15f)
         {
             skidMarkPrefab.active=true;
         }
         else
         {
-            if (Mathf.Abs(targetWheel.sidewaysSlip) <= 1.75f)
+            if (Mathf.Abs(groundHit.sidewaysSlip) <= 1.75f)
             {
                 skidMarkPrefab.active=false;
             }
